@@ -113,6 +113,7 @@ namespace Gartetix.GartetixX.Admin.Tests
 			timers.ForEach(timer => timer.Dispose());
 			if (failure != null)
 				throw new Exception("Failed while the window was shown.", failure);
+			Assert.True(aWhileShown == null || seen.Any(form => form is AdminMain), "The admin window did not open.");
 			return shown;
 		}
 
@@ -141,6 +142,7 @@ namespace Gartetix.GartetixX.Admin.Tests
 		[Fact]
 		public void ProgramStartsTheTaskManagerOnceAndFailsForAnUnknownUser()
 		{
+			Assert.Null(SystemTools.OpenProcessIfNotRunning("Missing.exe", sDirectory, true, false));
 			UseSettings(aUser: "nobody");
 			for (int run = 0; run < 2; run++)
 				Process.Start(new ProcessStartInfo("mono", $"GartetixXAdmin.exe {IniTools.sIniFile}") { WorkingDirectory = sDirectory, UseShellExecute = false }).WaitForExit();
@@ -148,12 +150,6 @@ namespace Gartetix.GartetixX.Admin.Tests
 			Assert.Contains("GartetixTaskManager launched.", log);
 			Assert.Contains("GartetixTaskManager was already running.", log);
 			Assert.Contains("User nobody not found.", log);
-		}
-
-		[Fact]
-		public void TaskManagerHelperGivesNullForAMissingFile()
-		{
-			Assert.Null(SystemTools.OpenProcessIfNotRunning("Missing.exe", sDirectory, true, false));
 		}
 
 		[Fact]
