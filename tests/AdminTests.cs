@@ -18,6 +18,7 @@ using Gartetix.GartetixX.Log;
 using Gartetix.GartetixX.Log.ErrorLogger;
 using Gartetix.GartetixX.Resources;
 using Gartetix.GartetixX.Tools;
+using Npgsql;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
 
@@ -59,12 +60,12 @@ namespace Gartetix.GartetixX.Admin.Tests
 		{
 			using (Database database = new Database())
 			{
-				using (var drop = database.CreateCommand("DROP TABLE IF EXISTS users, database_info"))
+				using (NpgsqlCommand drop = database.CreateCommand("DROP TABLE IF EXISTS users, database_info"))
 					drop.ExecuteNonQuery();
 				if (aInitiate)
 					database.InitiateFromSchema();
 				if (aSql != null)
-					using (var command = database.CreateCommand(aSql))
+					using (NpgsqlCommand command = database.CreateCommand(aSql))
 						command.ExecuteNonQuery();
 			}
 		}
