@@ -104,13 +104,13 @@ namespace Gartetix.GartetixX.Admin
           barStaticItemLicenceString.Visibility = BarItemVisibility.Never;
           barStaticItemCurrentVersion.Visibility = BarItemVisibility.Never;
 
-          documentManager.View.RemoveDocument(_presenceMonitor);
-          documentManager.View.RemoveDocument(_applicationSettings);
-          documentManager.View.RemoveDocument(_userManagement);
-          documentManager.View.RemoveDocument(_rightsControl);
-          documentManager.View.RemoveDocument(_laptopLocks);
-          documentManager.View.RemoveDocument(_defaultEntities);
-          documentManager.View.RemoveDocument(_notificationAndOwnerships);
+          documentManager.View.Documents.Remove(documentPresenceMonitor);
+          documentManager.View.Documents.Remove(documentApplicationSettings);
+          documentManager.View.Documents.Remove(documentUserManagement);
+          documentManager.View.Documents.Remove(documentRightsControl);
+          documentManager.View.Documents.Remove(documentLaptopLocks);
+          documentManager.View.Documents.Remove(documentDefaultEntities);
+          documentManager.View.Documents.Remove(documentNotificationsAndOwnership);
 
           ribbonPagePresenceMonitor.Visible = false;
           ribbonPageApplicationSettings.Visible = false;
@@ -127,7 +127,7 @@ namespace Gartetix.GartetixX.Admin
           {
             // In normal mode the laptop page is taken out of the ribbon's Pages collection instead
             // of being hidden. Any later code that looks it up in Pages will not find it.
-            documentManager.View.RemoveDocument(_laptopLocks);
+            documentManager.View.Documents.Remove(documentLaptopLocks);
             ribbonControl.Pages.Remove(ribbonPageLaptopLocks);
           }
           // Activating a document makes the tabbed view raise QueryControl. That is where the tab

@@ -9,6 +9,8 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking2010;
+using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraBars.Ribbon;
 using Gartetix.GartetixX.Admin;
 using Gartetix.GartetixX.AdminTools;
@@ -187,6 +189,7 @@ namespace Gartetix.GartetixX.Admin.Tests
 				BarEditItem status = Field<BarEditItem>(main, "barEditItemDatabaseStatus");
 				RibbonPage database = Field<RibbonPage>(main, "ribbonPageDatabaseManagement");
 				Assert.Equal(new[] { database }, ribbon.Pages.Where(page => page.Visible));
+				Assert.Equal(new[] { "documentProjectRights", "documentDatabaseManagement" }.Select(name => Field<BaseDocument>(main, name)), Field<DocumentManager>(main, "documentManager").View.Documents);
 				Assert.Equal(BarItemVisibility.Never, Field<BarStaticItem>(main, "barStaticItemUserName").Visibility);
 				ribbon.SelectedPage = Field<RibbonPage>(main, "ribbonPagePresenceMonitor");
 				Assert.Same(database, ribbon.SelectedPage);
@@ -221,12 +224,17 @@ namespace Gartetix.GartetixX.Admin.Tests
 		}
 
 		[Fact]
-		public void LaptopPageIsRemovedForALocalDatabase()
+		public void LaptopPageAndDocumentAreRemovedForALocalDatabase()
 		{
 			UseSettings(aLocalDatabase: "1");
-			bool laptopPageShown = true;
-			RunProgram(main => laptopPageShown = Field<RibbonControl>(main, "ribbonControl").Pages.Contains(Field<RibbonPage>(main, "ribbonPageLaptopLocks")));
+			bool laptopPageShown = true, laptopDocumentShown = true;
+			RunProgram(main =>
+			{
+				laptopPageShown = Field<RibbonControl>(main, "ribbonControl").Pages.Contains(Field<RibbonPage>(main, "ribbonPageLaptopLocks"));
+				laptopDocumentShown = Field<DocumentManager>(main, "documentManager").View.Documents.Contains(Field<BaseDocument>(main, "documentLaptopLocks"));
+			});
 			Assert.False(laptopPageShown);
+			Assert.False(laptopDocumentShown);
 		}
 
 		[Fact]

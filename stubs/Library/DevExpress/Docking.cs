@@ -82,17 +82,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
 		public List<BaseDocument> Documents { get; } = new();
 		internal DocumentManager Manager { get; set; }
 
-		/// <summary>Removes the document that holds the control; false for null or an unknown control.</summary>
-		public bool RemoveDocument(Control aControl)
-		{
-			BaseDocument document = aControl == null ? null : Documents.Find(each => each.Control == aControl);
-			if (document == null)
-				return false;
-			Documents.Remove(document);
-			aControl.Parent?.Controls.Remove(aControl);
-			return true;
-		}
-
 		internal void OnQueryControl(QueryControlEventArgs e) => QueryControl?.Invoke(this, e);
 	}
 }
