@@ -28,7 +28,7 @@ namespace Gartetix.GartetixX.Admin
 			if (RightsManager.CustomAppBorderColor.HasValue)
 			{
 				ObjectInfoArgs caption = GetCaptionInfo();
-				aCache.FillRectangle(new SolidBrush(RightsManager.CustomAppBorderColor.Value), caption.Bounds);
+				aCache.FillRectangle(RightsManager.CustomAppBorderColor.Value, caption.Bounds);
 			}
 			else
 				base.DrawBackground(aCache);

@@ -42,7 +42,6 @@ namespace DevExpress.Utils.Drawing
 	{
 		private readonly Graphics _graphics;
 		public GraphicsCache(Graphics aGraphics) { _graphics = aGraphics; }
-		public void FillRectangle(Brush aBrush, Rectangle aRectangle) => _graphics.FillRectangle(aBrush, aRectangle);
 		public void FillRectangle(Color aColor, Rectangle aRectangle)
 		{
 			using (SolidBrush brush = new SolidBrush(aColor))
