@@ -88,7 +88,7 @@ namespace Gartetix.GartetixX.Admin
 				}
 				catch (Exception ex)
 				{
-					StaticLogger.Log(ErrorLogLevel.NoError, "Gartetix.GartetixX.Ui.Program", "Error", ex);
+					StaticLogger.Log(ErrorLogLevel.Error, "Gartetix.GartetixX.Ui.Program", "Error", ex);
 					Application.Exit();
 				}
 			}
