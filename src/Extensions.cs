@@ -30,7 +30,7 @@ namespace Gartetix.GartetixX.Admin
 				}
 
 				// Marshal to the required context.
-				sync.Invoke((Delegate)action, new object[] { });
+				sync.Invoke(action, new object[] { });
 			}
 			catch (Exception) { }
 		}
