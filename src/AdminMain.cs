@@ -170,8 +170,6 @@ namespace Gartetix.GartetixX.Admin
     /// </summary>
     public bool SetDatabaseIcon(DatabaseAvailability aAction)
     {
-      bool result = true;
-
       this.SynchronizedInvoke(() =>
       {
         switch (aAction)
@@ -192,7 +190,7 @@ namespace Gartetix.GartetixX.Admin
         barEditItemDatabaseStatus.Refresh();
       }
       );
-      return result;
+      return true;
     }
 
     private void Open_AboutScreen()
