@@ -11,10 +11,6 @@ using Gartetix.GartetixX.Tools;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Launcher = Gartetix.GartetixX.StartUp.Launcher;
-using LaunchState = Gartetix.GartetixX.StartUp.LaunchState;
-using LaunchStateEventArgs = Gartetix.GartetixX.StartUp.LaunchStateEventArgs;
-using Message = Gartetix.GartetixX.Message;
 
 namespace Gartetix.GartetixX.Admin
 {
